@@ -146,10 +146,10 @@ namespace IT7300
         }
         public void ExceuteAction(string sActionName, String sParamters)
         {
-            if (sActionName.ToLower() == "setoutputon")
-                return;
-            else if (sActionName.ToLower() == "setoutputoff")
-                return;
+            if (sActionName.ToLower() == "setinputon")
+                FForm.SetOutput(true);
+            else if (sActionName.ToLower() == "setinputoff")
+                FForm.CloseOutput();
             else if (sActionName.ToLower() == "setvoltcurr")
                 return;
         }

@@ -635,6 +635,71 @@ namespace IT7300
                 //必要的异常处理
             }
         }
+        /// <summary>
+        /// Answers one query as a number; a refused query throws.
+        /// </summary>
+        private double ReadDeviceValue(string sQuery)
+        {
+            byte[] p = new byte[255];
+            if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, sQuery, p) != 1)
+            {
+                throw new InvalidOperationException(sQuery);
+            }
+            string s = System.Text.Encoding.Default.GetString(p, 0, 255);
+            s = s.Trim(new char[] { '\0' });
+            return System.Convert.ToDouble(s.Replace(".", FsDecimalPoint));
+        }
+
+        private void btnScanLoad_Click(object sender, EventArgs e)
+        {
+            LockedSession(() => { LoadSweepParamter(); return true; });
+        }
+        private void btnScanSave_Click(object sender, EventArgs e)
+        {
+            if (!LockedSession(SaveSweepParamter))
+            {
+                MessageBox.Show(FlanguageList["SaveFail"]);
+            }
+        }
+        private void btnScanRun_Click(object sender, EventArgs e)
+        {
+            // The settings are saved first; the device holds its output at the max power point
+            // when the sweep stops, and that point's readings are shown.
+            bool bRun = LockedSession(() => SaveSweepParamter()
+                && IteVirtualLayerClass.IteDC_WriteCmd(FiHardwareAddr, "SWE:RUN") == 1);
+            if (!bRun)
+            {
+                MessageBox.Show(FlanguageList["SaveFail"]);
+                return;
+            }
+            LockedSession(() => { ReadSweepStopValue(); return true; });
+        }
+
+        private void btnHotKey_Click(object sender, EventArgs e)
+        {
+            int i = Convert.ToInt32(((Control)sender).Name.Substring(9)) - 1;
+            string sVolt = FSetParamter.fHotKeyV[i].ToString().Replace(FsDecimalPoint, ".");
+            string sFreq = FSetParamter.fHotKeyHz[i].ToString().Replace(FsDecimalPoint, ".");
+            LockedSession(() => IteVirtualLayerClass.ItePow_SetVoltage(FiHardwareAddr, "", sVolt) == 1
+                && IteVirtualLayerClass.IteDC_WriteCmd(FiHardwareAddr, "FREQ " + sFreq) == 1);
+        }
+        private void btnHotKey_MouseDown(object sender, MouseEventArgs e)
+        {
+            if (e.Button != MouseButtons.Right)
+            {
+                return;
+            }
+            int i = Convert.ToInt32(((Control)sender).Name.Substring(9)) - 1;
+            frmSetHotKey frm = new frmSetHotKey(FSetParamter.fHotKeyV[i], FcMaxMinValue.fMaxVoltage, FcMaxMinValue.fMinVoltage,
+                FSetParamter.fHotKeyHz[i], FcMaxMinValue.fMaxFrequency, FcMaxMinValue.fMinFrequency, FlanguageList);
+            if (frm.ShowDialog(this) == DialogResult.OK)
+            {
+                FSetParamter.fHotKeyV[i] = frm.edtVValue.Value;
+                FSetParamter.fHotKeyHz[i] = frm.edtHZValue.Value;
+                CheckAndEditFormSetValue();
+            }
+            frm.Dispose();
+        }
         //检查并编辑面板设置值
         private void CheckAndEditFormSetValue()
         {

@@ -308,6 +308,77 @@ namespace IT7300
 		static DataGridViewDataErrorEventHandler f;
 		#endregion
 
+		public IT7300Form(int iHardwareAddr, CMeasureData cMeasureData, bool bSingle)
+		{
+			InitializeComponent();
+			FiHardwareAddr = iHardwareAddr;
+			FcMeasureData = cMeasureData;
+			FbSingle = bSingle;
+			FsDecimalPoint = System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
+			FsCSV = System.Globalization.CultureInfo.CurrentCulture.TextInfo.ListSeparator[0];
+			FcMaxMinValue = new CMaxMinValue();
+			FcMaxMinValue.fMaxVoltage = ReadDeviceValue("VOLT? MAX");
+			FcMaxMinValue.fMinVoltage = ReadDeviceValue("VOLT? MIN");
+			FcMaxMinValue.fMaxFrequency = ReadDeviceValue("FREQ? MAX");
+			FcMaxMinValue.fMinFrequency = ReadDeviceValue("FREQ? MIN");
+			knokSetVoltage.Maximum = (decimal)FcMaxMinValue.fMaxVoltage;
+			knokSetVoltage.Minimum = (decimal)FcMaxMinValue.fMinVoltage;
+			FSetParamter = new CSetParamter();
+			CheckAndEditFormSetValue();
+			UpdateUILanguage("English");
+			FReadMeterDataThread = new Thread(new ThreadStart(ReadMeterDataThread));
+			FReadMeterDataThread.IsBackground = true;
+			FReadMeterDataThread.Start();
+		}
+
+		/// <summary>
+		/// Loads the language table from Language\sLanguage.txt beside the plug-in, one Key=Text a
+		/// line, and captions the controls, menu items and grid columns named by its keys. An
+		/// unknown language keeps the table the form has.
+		/// </summary>
+		public void UpdateUILanguage(string sLanguage)
+		{
+			string sFile = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(GetType().Assembly.Location), "Language", sLanguage + ".txt");
+			if (!System.IO.File.Exists(sFile))
+				return;
+			FlanguageList = new Dictionary<string, string>();
+			foreach (string sLine in System.IO.File.ReadAllLines(sFile))
+			{
+				int i = sLine.IndexOf('=');
+				if (i > 0)
+					FlanguageList[sLine.Substring(0, i)] = sLine.Substring(i + 1);
+			}
+			foreach (KeyValuePair<string, string> item in FlanguageList)
+			{
+				foreach (Control c in Controls.Find(item.Key, true))
+					c.Text = item.Value;
+				foreach (ToolStripItem t in barToolBar.Items.Find(item.Key, false))
+					t.Text = item.Value;
+				foreach (ToolStripItem t in popPlotMenu.Items.Find(item.Key, false))
+					t.Text = item.Value;
+				foreach (DataGridView g in new DataGridView[] { grdList, grdProgram })
+					if (g.Columns.Contains(item.Key))
+						g.Columns[item.Key].HeaderText = item.Value;
+			}
+			btnProgramRun.Text = FlanguageList[FProgramThread == null ? "Run" : "Stop"];
+		}
+
+		/// <summary>
+		/// Stops a running program (which closes the output) and the reading thread, then closes the
+		/// form.
+		/// </summary>
+		public void CloseForm()
+		{
+			if (FProgramThread != null)
+				StopProgramRun();
+			if (FReadMeterDataThread != null)
+			{
+				FReadMeterDataThread.Abort();
+				FReadMeterDataThread = null;
+			}
+			Close();
+		}
+
 		/// <summary>
 		/// Disposes resources used by this form.
 		/// </summary>

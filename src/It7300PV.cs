@@ -63,7 +63,71 @@ namespace IT7300
                 popPlotMenu.Show(pltRealPower, e.x, e.y);
             }
         }
+        private void popPartialZoom_Click(object sender, EventArgs e)
+        {
+            // Only the flag of the plot that opened the menu changes.
+            switch (FiCurrentPlotIndex)
+            {
+                case 0:
+                    FbVoltPartialZoom = !FbVoltPartialZoom;
+                    break;
+                case 1:
+                    FbCurrPartialZoom = !FbCurrPartialZoom;
+                    break;
+                case 2:
+                    FbFreqPartialZoom = !FbFreqPartialZoom;
+                    break;
+                case 3:
+                    FbRealPartialZoom = !FbRealPartialZoom;
+                    break;
+            }
+        }
         #endregion 波型控制
+
+        /// <summary>
+        /// Runs one exchange with the device while holding LockSession, which the reading and
+        /// program threads share.
+        /// </summary>
+        private T LockedSession<T>(Func<T> fExchange)
+        {
+            try
+            {
+                GlobalVariable.LockSession.WaitOne();
+                return fExchange();
+            }
+            finally
+            {
+                GlobalVariable.LockSession.Set();
+            }
+        }
+        public void SetOutput(bool bOn)
+        {
+            int iReturn = LockedSession(() => IteVirtualLayerClass.ItePow_SetOutputState(FiHardwareAddr, bOn ? "1" : "0"));
+            switchOutputOnOff.Checked = bOn && iReturn == 1;
+        }
+        public void CloseOutput()
+        {
+            SetOutput(false);
+        }
+        private void switchOutputOnOff_Click(object sender, EventArgs e)
+        {
+            SetOutput(switchOutputOnOff.Checked);
+        }
+        private void knokSetVoltage_ValueChanged(object sender, EventArgs e)
+        {
+            // The program thread moves the knob with FbFirstRun set; only a turn by hand sets the
+            // voltage.
+            if (FbFirstRun)
+            {
+                return;
+            }
+            string s = knokSetVoltage.Position.ToString().Replace(FsDecimalPoint, ".");
+            LockedSession(() => IteVirtualLayerClass.ItePow_SetVoltage(FiHardwareAddr, "", s));
+        }
+        private void btnClearProtect_Click(object sender, EventArgs e)
+        {
+            LockedSession(() => IteVirtualLayerClass.IteDC_WriteCmd(FiHardwareAddr, "PROT:CLE"));
+        }
 
         #endregion Output
 
@@ -158,6 +222,19 @@ namespace IT7300
             this.btnProgramRun.Text = FlanguageList["Run"];
             this.SetProgramRunFormStatue(false);
             this.CloseOutput();
+        }
+        private void updateMeterValueThread()
+        {
+            edtDisplayVoltage.Value = FcMeasureData.fVoltage;
+            edtDisplayCurrent.Value = FcMeasureData.fCurrent;
+            edtDisplayFrequency.Value = FcMeasureData.fFreq;
+            edtDisplayRealPower.Value = FcMeasureData.fRealPower;
+            edtDisplayApparentPower.Value = FcMeasureData.fApparentPower;
+            edtDisplayPowerFactor.Value = FcMeasureData.fPowerFactor;
+            edtDisplayPeakCurrent.Value = FcMeasureData.fPeakA;
+            // A protection trip is cleared through btnClearProtect, and no program runs meanwhile.
+            btnClearProtect.Enabled = FcMeasureData.iQuesStatus != 0;
+            switchOutputOnOff.Checked = FcMeasureData.bOutputON;
         }
         private void updateProgramStopThread()
         {
@@ -289,6 +366,40 @@ namespace IT7300
 
             }
         }
+        private void ReadMeterDataThread()
+        {
+            while (!IsDisposed)
+            {
+                try
+                {
+                    try
+                    {
+                        GlobalVariable.LockSession.WaitOne();
+                        FcMeasureData.fVoltage = ReadDeviceValue("MEAS:VOLT?");
+                        FcMeasureData.fCurrent = ReadDeviceValue("MEAS:CURR?");
+                        FcMeasureData.fPeakA = ReadDeviceValue("MEAS:CURR:PEAK?");
+                        FcMeasureData.fFreq = ReadDeviceValue("MEAS:FREQ?");
+                        FcMeasureData.fRealPower = ReadDeviceValue("MEAS:POW?");
+                        FcMeasureData.fApparentPower = ReadDeviceValue("MEAS:POW:APP?");
+                        FcMeasureData.fPowerFactor = ReadDeviceValue("MEAS:POW:PFAC?");
+                        FcMeasureData.iQuesStatus = (UInt16)ReadDeviceValue("STAT:QUES?");
+                        FcMeasureData.bOutputON = ReadDeviceValue("OUTP?") == 1;
+                    }
+                    finally
+                    {
+                        GlobalVariable.LockSession.Set();
+                    }
+                    // Before the window exists, or after it closed, Invoke throws and the readings
+                    // are shown next time.
+                    this.Invoke(new UpdateMeterValue(updateMeterValueThread));
+                }
+                catch
+                {
+
+                }
+                Thread.Sleep(200);
+            }
+        }
         private void CloseProgramThread()
         {
             if (FProgramThread != null)
@@ -316,6 +427,11 @@ namespace IT7300
             grpHotKey.Enabled = !b;
             panListOperationControlPanel.Enabled = !b;
             SetRunControlEnabled(b);
+        }
+        private void SetRunControlEnabled(bool b)
+        {
+            // The output controls that the program drives itself.
+            knokSetVoltage.Enabled = !b;
         }
         private void RunPCProgram()
         {
@@ -579,6 +695,82 @@ namespace IT7300
             return true;
         }
 
+        private void ExportCSV(DataGridView dv, String filename, int iFirstColumn = 1)
+        {
+            // A header line, then one line a row, in the layout the import reads back.
+            StringBuilder sb = new StringBuilder();
+            for (int iRow = -1; iRow < dv.Rows.Count; iRow++)
+            {
+                List<string> lFields = new List<string>();
+                for (int col = iFirstColumn; col < dv.ColumnCount; col++)
+                {
+                    object value = iRow < 0 ? dv.Columns[col].HeaderText : dv.Rows[iRow].Cells[col].Value;
+                    lFields.Add(value == null ? "" : value.ToString());
+                }
+                sb.AppendLine(String.Join(FsCSV.ToString(), lFields.ToArray()));
+            }
+            try
+            {
+                File.WriteAllText(filename, sb.ToString(), Encoding.ASCII);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+        }
+
+        private bool ImportProgramCSV(String filename)
+        {
+            // Reads the three columns that ExportCSV writes for grdProgram; a bad file leaves the
+            // table empty.
+            grdProgram.Rows.Clear();
+            int iRow = 1;
+            try
+            {
+                string[] aryLines = File.ReadAllLines(filename, Encoding.ASCII);
+                for (; iRow < aryLines.Length; iRow++)
+                {
+                    string[] aryLine = aryLines[iRow].Split(new char[] { FsCSV });
+                    if (aryLine.Length != 3)
+                    {
+                        throw new FormatException(FlanguageList["IncorrectFileFormat"]);
+                    }
+                    int row = grdProgram.Rows.Add();
+                    for (int col = 0; col < 3; col++)
+                    {
+                        grdProgram.Rows[row].Cells[col].Value = Convert.ToDouble(aryLine[col].Trim());
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                grdProgram.Rows.Clear();
+                MessageBox.Show(FlanguageList["ImportFail"] + "---" + FlanguageList["Row"] + "[" + (iRow + 1) + "]" + "\r\n" + ex.Message);
+                return false;
+            }
+            return true;
+        }
+        private void btnProgarmImport_Click(object sender, EventArgs e)
+        {
+            OpenFileDialog lFileDialog = new OpenFileDialog();
+            lFileDialog.Filter = "csv files|*.csv";
+            lFileDialog.Title = "Import CSV File";
+            if (lFileDialog.ShowDialog() == DialogResult.OK && ImportProgramCSV(lFileDialog.FileName))
+            {
+                MessageBox.Show(FlanguageList["ImportFinished"]);
+            }
+        }
+        private void btnProgarmExport_Click(object sender, EventArgs e)
+        {
+            SaveFileDialog lFileDialog = new SaveFileDialog();
+            lFileDialog.Filter = "csv files|*.csv";
+            lFileDialog.Title = "Export CSV File";
+            if (lFileDialog.ShowDialog() == DialogResult.OK)
+            {
+                ExportCSV(grdProgram, lFileDialog.FileName, 0);
+            }
+        }
+
         #endregion Import File
 
         #endregion Program
@@ -627,6 +819,20 @@ namespace IT7300
                 {
                     ExportCSV(grdList, g_sFileName);
                 }
+            }
+        }
+        private void btnListLoad_Click(object sender, EventArgs e)
+        {
+            if (!LockedSession(LoadListParamter))
+            {
+                MessageBox.Show(FlanguageList["LoadFail"]);
+            }
+        }
+        private void btnListSave_Click(object sender, EventArgs e)
+        {
+            if (!LockedSession(SaveListParamter))
+            {
+                MessageBox.Show(FlanguageList["SaveFail"]);
             }
         }
         delegate void UpdateCommnuicationError();
