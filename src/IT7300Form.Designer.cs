@@ -853,7 +853,6 @@ namespace IT7300
 			// 
 			this.switchOutputOnOff.Location = new System.Drawing.Point(250, 20);
 			this.switchOutputOnOff.Size = new System.Drawing.Size(160, 30);
-			this.switchOutputOnOff.Appearance = System.Windows.Forms.Appearance.Button;
 			this.switchOutputOnOff.Click += new System.EventHandler(this.switchOutputOnOff_Click);
 			this.switchOutputOnOff.Name = "switchOutputOnOff";
 			// 

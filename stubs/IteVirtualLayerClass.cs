@@ -123,7 +123,7 @@ public static class IteVirtualLayerClass
     {
         double f;
         bool bVolt = sHeader.EndsWith("VOLT"), bFreq = sHeader.EndsWith("FREQ");
-        if (!bVolt && !bFreq)
+        if (!bVolt && !bFreq || sHeader.StartsWith("SWE:STEP"))
             return true;
         if (!double.TryParse(sValue, NumberStyles.Float, CultureInfo.InvariantCulture, out f))
             return false;
