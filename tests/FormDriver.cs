@@ -65,23 +65,17 @@ namespace IT7300.Tests
             Assert.True(done(), "timed out");
         }
 
-        /// <summary>Runs the action, closing the message boxes it shows; returns their texts.</summary>
-        protected static string Messages(Action action)
+        /// <summary>Runs the action; each modal form it opens is handed to handle, which closes it.</summary>
+        protected static void Modal(Action action, Func<Form, bool> handle)
         {
-            string sText = "";
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
             timer.Interval = 50;
             timer.Tick += delegate
             {
                 foreach (Form form in Application.OpenForms)
                 {
-                    FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                    if (text != null && form.Visible)
-                    {
-                        sText += text.GetValue(form) + "\n";
-                        form.Close();
+                    if (form.Visible && !(form is IT7300Form) && handle(form))
                         return;
-                    }
                 }
             };
             timer.Start();
@@ -93,7 +87,27 @@ namespace IT7300.Tests
             {
                 timer.Dispose();
             }
+        }
+
+        /// <summary>Runs the action, closing the message boxes it shows; returns their texts.</summary>
+        protected static string Messages(Action action)
+        {
+            string sText = "";
+            Modal(action, delegate (Form form)
+            {
+                FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                if (text == null)
+                    return false;
+                sText += text.GetValue(form) + "\n";
+                form.Close();
+                return true;
+            });
             return sText;
+        }
+
+        protected string Text(string sKey)
+        {
+            return Get<System.Collections.Generic.Dictionary<string, string>>("FlanguageList")[sKey];
         }
 
         /// <summary>Asks the device stand-in directly.</summary>
