@@ -372,9 +372,8 @@ namespace IT7300
             {
                 try
                 {
-                    try
+                    LockedSession(() =>
                     {
-                        GlobalVariable.LockSession.WaitOne();
                         FcMeasureData.fVoltage = ReadDeviceValue("MEAS:VOLT?");
                         FcMeasureData.fCurrent = ReadDeviceValue("MEAS:CURR?");
                         FcMeasureData.fPeakA = ReadDeviceValue("MEAS:CURR:PEAK?");
@@ -384,11 +383,8 @@ namespace IT7300
                         FcMeasureData.fPowerFactor = ReadDeviceValue("MEAS:POW:PFAC?");
                         FcMeasureData.iQuesStatus = (UInt16)ReadDeviceValue("STAT:QUES?");
                         FcMeasureData.bOutputON = ReadDeviceValue("OUTP?") == 1;
-                    }
-                    finally
-                    {
-                        GlobalVariable.LockSession.Set();
-                    }
+                        return true;
+                    });
                     // Before the window exists, or after it closed, Invoke throws and the readings
                     // are shown next time.
                     this.Invoke(new UpdateMeterValue(updateMeterValueThread));
