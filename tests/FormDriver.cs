@@ -36,11 +36,6 @@ namespace IT7300.Tests
             return (T)typeof(IT7300Form).GetField(sName, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static).GetValue(Form);
         }
 
-        protected void Set(string sName, object value)
-        {
-            typeof(IT7300Form).GetField(sName, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(Form, value);
-        }
-
         protected object Call(string sName, params object[] args)
         {
             return typeof(IT7300Form).GetMethod(sName, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).Invoke(Form, args);
