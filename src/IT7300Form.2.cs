@@ -116,8 +116,7 @@ namespace IT7300
         {
             // Writes the sweep settings in a fixed order and stops at the first write the
             // instrument rejects, which leaves the earlier settings already changed on the device.
-            // Returns false only for a rejected write; an exception is swallowed and still reports
-            // true.
+            // Returns false for a rejected write or an exception.
             string s = "";
 
             try
@@ -192,6 +191,7 @@ namespace IT7300
             catch
             {
                 //必要的异常处理
+                return false;
             }
             return true;
         }

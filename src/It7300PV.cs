@@ -90,9 +90,9 @@ namespace IT7300
         /// </summary>
         private T LockedSession<T>(Func<T> fExchange)
         {
+            GlobalVariable.LockSession.WaitOne();
             try
             {
-                GlobalVariable.LockSession.WaitOne();
                 return fExchange();
             }
             finally
@@ -188,12 +188,12 @@ namespace IT7300
             knokSetVoltage.Position = fV;
             FbFirstRun = false;
         }
-        private void SaveProgramData()
+        private bool SaveProgramData()
         {
             try
             {
                 // The list is cleared and then rebuilt. A null or non-numeric cell throws, the
-                // catch swallows it, and the list keeps only the rows before that one.
+                // catch shows why, and the program does not run.
                 FSetParamter.ProgramData.lProgramDataList.Clear();
                 FSetParamter.ProgramData.iMode = 1;
                 FSetParamter.ProgramData.iLoopCount = edtRunTimes.Value;
@@ -207,10 +207,12 @@ namespace IT7300
                     FSetParamter.ProgramData.lProgramDataList.Add(lProgramData);
                 }
             }
-            catch
+            catch (Exception e)
             {
-
+                MessageBox.Show(e.Message);
+                return false;
             }
+            return true;
         }
         private void StopProgramRun()
         {
@@ -293,10 +295,10 @@ namespace IT7300
                     int iReadIndex = 1;//Ignore header
                     foreach (CProgramListData lProgramListData in lProgramData.lProgramDataList)
                     {
+                        GlobalVariable.LockSession.WaitOne();
                         try
                         {
                             iReturn = 0;
-                            GlobalVariable.LockSession.WaitOne();
                             #region output on
                             string stringValue = lProgramListData.fVValue.ToString();
                             // ToString formats with the current culture. FsDecimalPoint is swapped
@@ -341,10 +343,10 @@ namespace IT7300
                         iReadIndex++;
                         // Delays are in milliseconds and cut to whole numbers, e.g. 1000.9 sleeps
                         // 1000 ms. A negative delay other than -1 throws, and the outer catch then
-                        // ends the thread without the stop update.
+                        // stops the run and shows why.
                         Thread.Sleep((int)lProgramListData.fOnDelay);
                         #region output off
-                        iReturn = IteVirtualLayerClass.ItePow_SetOutputState(this.FiHardwareAddr, "0");
+                        iReturn = LockedSession(() => IteVirtualLayerClass.ItePow_SetOutputState(this.FiHardwareAddr, "0"));
 
                         #endregion output off
                         Thread.Sleep((int)lProgramListData.fOffDelay);
@@ -361,9 +363,18 @@ namespace IT7300
                     this.Invoke(vUpdateStopForm);
                 }
             }
-            catch
+            catch (Exception ex)
             {
-
+                // A failed step stops the run as the Stop button does and shows why. The abort
+                // raised by that stop needs nothing more; BeginInvoke lets the worker leave first.
+                if (!(ex is ThreadAbortException) && !IsDisposed)
+                {
+                    this.BeginInvoke((MethodInvoker)delegate
+                    {
+                        StopProgramRun();
+                        MessageBox.Show(ex.Message);
+                    });
+                }
             }
         }
         private void ReadMeterDataThread()
@@ -400,8 +411,8 @@ namespace IT7300
         {
             if (FProgramThread != null)
             {
-                // Abort raises ThreadAbortException in the worker. Its empty catch does not stop
-                // the abort, which .NET raises again at the end of the catch. The finally around
+                // Abort raises ThreadAbortException in the worker. Its catch does not stop the
+                // abort, which .NET raises again at the end of the catch. The finally around
                 // the device calls still releases LockSession.
                 FProgramThread.Abort();
                 FProgramThread = null;
@@ -464,8 +475,8 @@ namespace IT7300
             }
             else
             {
-                this.SaveProgramData();
-                this.RunPCProgram();
+                if (this.SaveProgramData())
+                    this.RunPCProgram();
             }
         }
 
@@ -687,6 +698,10 @@ namespace IT7300
                 dv.Rows.Clear();
                 MessageBox.Show(FlanguageList["ImportFail"] + "---" + FlanguageList["Row"] + "[" + iRow + "]" + FlanguageList["Column"] + "[" + iCol + "]" + "\r\n" + ex.Message);
                 return false;
+            }
+            finally
+            {
+                sr.Close();
             }
             return true;
         }

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using AxisAnalogLibrary;
 using AxisDigitalLibrary;
@@ -76,10 +77,49 @@ namespace IT7300.Tests
         }
 
         [Fact]
-        public void EmptyTableDoesNotRun()
+        public void EmptyOrUnreadableTableDoesNotRun()
         {
             Click("btnProgramRun");
             Assert.Equal("Run", Get<Button>("btnProgramRun").Text);
+            Steps(10);
+            Program.Rows.Add();
+            Assert.NotEqual("", Messages(() => Click("btnProgramRun")));
+            Assert.Null(Get<Thread>("FProgramThread"));
+            Assert.Equal("0", Device("OUTP?"));
+        }
+
+        [Fact]
+        public void FailingStepStopsTheRunWithTheOutputClosedAndTellsWhy()
+        {
+            Program.Rows.Add(50.0, -5, 5);
+            Button run = Get<Button>("btnProgramRun");
+            string sText = Messages(() =>
+            {
+                Click("btnProgramRun");
+                Pump(() => run.Text == "Run");
+            });
+            Assert.NotEqual("", sText);
+            Assert.Equal("0", Device("OUTP?"));
+            Assert.True(Get<Button>("btnProgramAdd").Enabled);
+        }
+
+        [Fact]
+        public void StepWaitsForTheSessionLockToCloseTheOutput()
+        {
+            Program.Rows.Add(50.0, 300, 5000);
+            Click("btnProgramRun");
+            Pump(() => Device("OUTP?") == "1");
+            string sHeld = null;
+            new Thread(() =>
+            {
+                GlobalVariable.LockSession.WaitOne();
+                Thread.Sleep(1000);
+                sHeld = Device("OUTP?");
+                GlobalVariable.LockSession.Set();
+            }).Start();
+            Pump(() => sHeld != null);
+            Assert.Equal("1", sHeld);
+            Pump(() => Device("OUTP?") == "0");
         }
 
         [Fact]

@@ -53,6 +53,7 @@ namespace IT7300.Tests
             Assert.Equal(1, grid.Rows.Count);
             for (int col = 1; col < 11; col++)
                 Assert.Equal(row[col], grid.Rows[0].Cells[col].Value);
+            File.WriteAllText(sFile, "");
         }
     }
 }
