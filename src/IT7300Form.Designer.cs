@@ -872,8 +872,8 @@ namespace IT7300
 			this.colSDVoltage,
 			this.colSDSite,
 			this.colSDTime});
-			f = new System.Windows.Forms.DataGridViewDataErrorEventHandler(g_msgErrorTable_OnDataError);
-			this.grdList.DataError += f;
+			FListDataErrorHandler = new System.Windows.Forms.DataGridViewDataErrorEventHandler(grdList_DataError);
+			this.grdList.DataError += FListDataErrorHandler;
 			this.grdList.Name = "grdList";
 			// 
 			// colIndex

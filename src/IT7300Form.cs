@@ -299,13 +299,13 @@ namespace IT7300
 		/// usable.
 		/// </summary>
 		[System.Runtime.InteropServices.DllImport("kernel32.dll", EntryPoint = "GetLocaleInfo")]
-		static extern int GetLocaleInfo(int d,int s,StringBuilder k,int dd);
+		static extern int GetLocaleInfo(int iLocale,int iLCType,StringBuilder sLCData,int iLCDataLength);
 
 		/// <summary>
 		/// Being static, this handler is shared by every IT7300Form instance. Whatever object the
 		/// delegate targets stays reachable for as long as the field holds it.
 		/// </summary>
-		static DataGridViewDataErrorEventHandler f;
+		static DataGridViewDataErrorEventHandler FListDataErrorHandler;
 		#endregion
 
 		public IT7300Form(int iHardwareAddr, CMeasureData cMeasureData, bool bSingle)

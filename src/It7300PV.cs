@@ -199,12 +199,12 @@ namespace IT7300
                 FSetParamter.ProgramData.iLoopCount = edtRunTimes.Value;
                 for (int iRow = 0; iRow < this.grdProgram.RowCount; iRow++)
                 {
-                    CProgramListData lProgramData = new CProgramListData();
-                    lProgramData.fVValue = Convert.ToDouble(grdProgram.Rows[iRow].Cells[0].Value.ToString());
-                    lProgramData.fOnDelay = Convert.ToDouble(grdProgram.Rows[iRow].Cells[1].Value.ToString());
-                    lProgramData.fOffDelay = Convert.ToDouble(grdProgram.Rows[iRow].Cells[2].Value.ToString());
+                    CProgramListData lProgramListData = new CProgramListData();
+                    lProgramListData.fVValue = Convert.ToDouble(grdProgram.Rows[iRow].Cells[0].Value.ToString());
+                    lProgramListData.fOnDelay = Convert.ToDouble(grdProgram.Rows[iRow].Cells[1].Value.ToString());
+                    lProgramListData.fOffDelay = Convert.ToDouble(grdProgram.Rows[iRow].Cells[2].Value.ToString());
 
-                    FSetParamter.ProgramData.lProgramDataList.Add(lProgramData);
+                    FSetParamter.ProgramData.lProgramDataList.Add(lProgramListData);
                 }
             }
             catch (Exception e)
@@ -800,10 +800,10 @@ namespace IT7300
                 // The grid is cleared before the extension check, so a chosen file whose name does
                 // not end in CSV leaves the grid empty.
                 grdList.Rows.Clear();
-                string g_sFileName = lFileDialog.FileName;
-                if (g_sFileName.Trim().ToUpper().EndsWith("CSV"))
+                string sFileName = lFileDialog.FileName;
+                if (sFileName.Trim().ToUpper().EndsWith("CSV"))
                 {
-                    if (ImportListCSV(grdList, g_sFileName))
+                    if (ImportListCSV(grdList, sFileName))
                     {
                         // Clamping runs only after an import succeeds.
                         AdjustmentListValue();
@@ -825,10 +825,10 @@ namespace IT7300
             lFileDialog.Title = "Export CSV File";
             if (lFileDialog.ShowDialog() == DialogResult.OK)
             {
-                string g_sFileName = lFileDialog.FileName;
-                if (g_sFileName.Trim().ToUpper().EndsWith("CSV"))
+                string sFileName = lFileDialog.FileName;
+                if (sFileName.Trim().ToUpper().EndsWith("CSV"))
                 {
-                    ExportCSV(grdList, g_sFileName);
+                    ExportCSV(grdList, sFileName);
                 }
             }
         }
@@ -848,7 +848,7 @@ namespace IT7300
         }
         delegate void UpdateCommnuicationError();
 
-        private static void g_msgErrorTable_OnDataError(object sender, DataGridViewDataErrorEventArgs e)
+        private static void grdList_DataError(object sender, DataGridViewDataErrorEventArgs e)
         {
         }
         #endregion List
