@@ -28,7 +28,7 @@ namespace IT7300
                 {
                     // The reply is decoded over the whole buffer and the trailing NUL padding is
                     // trimmed off. A reply that fills all 255 bytes has no padding left to trim.
-                    s = System.Text.Encoding.Default.GetString(p, 0, 255);
+                    s = System.Text.Encoding.Default.GetString(p, 0, p.Length);
                     s = s.Trim(new char[] { '\0' });
                     s = s.Replace(".", FsDecimalPoint);
                     edtScanStartVolage.Value = System.Convert.ToDouble(s);
@@ -36,7 +36,7 @@ namespace IT7300
                 System.Array.Clear(p, 0, p.Length);
                 if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "SWE:END:VOLT?", p) == 1)
                 {
-                    s = System.Text.Encoding.Default.GetString(p, 0, 255);
+                    s = System.Text.Encoding.Default.GetString(p, 0, p.Length);
                     s = s.Trim(new char[] { '\0' });
                     s = s.Replace(".", FsDecimalPoint);
                     edtScanStopVolage.Value = System.Convert.ToDouble(s);
@@ -44,7 +44,7 @@ namespace IT7300
                 System.Array.Clear(p, 0, p.Length);
                 if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "SWE:STEP:VOLT?", p) == 1)
                 {
-                    s = System.Text.Encoding.Default.GetString(p, 0, 255);
+                    s = System.Text.Encoding.Default.GetString(p, 0, p.Length);
                     s = s.Trim(new char[] { '\0' });
                     s = s.Replace(".", FsDecimalPoint);
                     edtScanStepVolage.Value = System.Convert.ToDouble(s);
@@ -52,7 +52,7 @@ namespace IT7300
                 System.Array.Clear(p, 0, p.Length);
                 if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "SWE:STAR:FREQ?", p) == 1)
                 {
-                    s = System.Text.Encoding.Default.GetString(p, 0, 255);
+                    s = System.Text.Encoding.Default.GetString(p, 0, p.Length);
                     s = s.Trim(new char[] { '\0' });
                     s = s.Replace(".", FsDecimalPoint);
                     ScanStartFrequency.Value = System.Convert.ToDouble(s);
@@ -60,7 +60,7 @@ namespace IT7300
                 System.Array.Clear(p, 0, p.Length);
                 if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "SWE:END:FREQ?", p) == 1)
                 {
-                    s = System.Text.Encoding.Default.GetString(p, 0, 255);
+                    s = System.Text.Encoding.Default.GetString(p, 0, p.Length);
                     s = s.Trim(new char[] { '\0' });
                     s = s.Replace(".", FsDecimalPoint);
                     edtScanStopFrequency.Value = System.Convert.ToDouble(s);
@@ -68,7 +68,7 @@ namespace IT7300
                 System.Array.Clear(p, 0, p.Length);
                 if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "SWE:STEP:FREQ?", p) == 1)
                 {
-                    s = System.Text.Encoding.Default.GetString(p, 0, 255);
+                    s = System.Text.Encoding.Default.GetString(p, 0, p.Length);
                     s = s.Trim(new char[] { '\0' });
                     s = s.Replace(".", FsDecimalPoint);
                     edtScanStepFrequency.Value = System.Convert.ToDouble(s);
@@ -76,7 +76,7 @@ namespace IT7300
                 System.Array.Clear(p, 0, p.Length);
                 if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "SWE:STEP:TIME?", p) == 1)
                 {
-                    s = System.Text.Encoding.Default.GetString(p, 0, 255);
+                    s = System.Text.Encoding.Default.GetString(p, 0, p.Length);
                     s = s.Trim(new char[] { '\0' });
                     s = s.Replace(".", FsDecimalPoint);
                     edtScanDelayValue.Value = System.Convert.ToDouble(s);
@@ -87,7 +87,7 @@ namespace IT7300
                 // up as the third unit.
                 if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "SWE:STEP:TIME:UNIT?", p) == 1)
                 {
-                    s = System.Text.Encoding.Default.GetString(p, 0, 255);
+                    s = System.Text.Encoding.Default.GetString(p, 0, p.Length);
                     s = s.Trim(new char[] { '\0' });
                     s = s.Trim().ToLower();
 
@@ -214,7 +214,7 @@ namespace IT7300
                 System.Array.Clear(p, 0, p.Length);
                 if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "LIST:STEP:COUN?", p) == 1)
                 {
-                    s = System.Text.Encoding.Default.GetString(p, 0, 255);
+                    s = System.Text.Encoding.Default.GetString(p, 0, p.Length);
                     s = s.Trim(new char[] { '\0' });
                     // The step count is parsed without a decimal-separator swap, so it must be a
                     // plain integer. A reply of zero leaves the grid empty once it has been
@@ -229,7 +229,7 @@ namespace IT7300
                 System.Array.Clear(p, 0, p.Length);
                 if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "LIST:REP?", p) == 1)
                 {
-                    s = System.Text.Encoding.Default.GetString(p, 0, 255);
+                    s = System.Text.Encoding.Default.GetString(p, 0, p.Length);
                     s = s.Trim(new char[] { '\0' });
                     edtListRepeat.Value = System.Convert.ToInt32(s);
                 }
@@ -248,7 +248,7 @@ namespace IT7300
                     System.Array.Clear(p, 0, p.Length);
                     if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "LIST:STEP:VOLT? " + j.ToString(), p) == 1)
                     {
-                        s = System.Text.Encoding.Default.GetString(p, 0, 255);
+                        s = System.Text.Encoding.Default.GetString(p, 0, p.Length);
                         s = s.Trim(new char[] { '\0' });
                         s = s.Replace(".", FsDecimalPoint);
                         dTemp = System.Convert.ToDouble(s);
@@ -276,7 +276,7 @@ namespace IT7300
                     System.Array.Clear(p, 0, p.Length);
                     if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "LIST:STEP:FREQ? " + j.ToString(), p) == 1)
                     {
-                        s = System.Text.Encoding.Default.GetString(p, 0, 255);
+                        s = System.Text.Encoding.Default.GetString(p, 0, p.Length);
                         s = s.Trim(new char[] { '\0' });
                         s = s.Replace(".", FsDecimalPoint);
                         dTemp = System.Convert.ToDouble(s);
@@ -300,7 +300,7 @@ namespace IT7300
                     System.Array.Clear(p, 0, p.Length);
                     if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "LIST:STEP:SLOP? " + j.ToString(), p) == 1)
                     {
-                        s = System.Text.Encoding.Default.GetString(p, 0, 255);
+                        s = System.Text.Encoding.Default.GetString(p, 0, p.Length);
                         s = s.Trim(new char[] { '\0' });
                         s = s.Replace(".", FsDecimalPoint);
                         // Slope, dwell, short-circuit position and short-circuit time are stored
@@ -317,7 +317,7 @@ namespace IT7300
                     System.Array.Clear(p, 0, p.Length);
                     if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "LIST:STEP:DWEL? " + j.ToString(), p) == 1)
                     {
-                        s = System.Text.Encoding.Default.GetString(p, 0, 255);
+                        s = System.Text.Encoding.Default.GetString(p, 0, p.Length);
                         s = s.Trim(new char[] { '\0' });
                         s = s.Replace(".", FsDecimalPoint);
                         grdList.Rows[iIndex].Cells[4].Value = s;
@@ -330,7 +330,7 @@ namespace IT7300
                     System.Array.Clear(p, 0, p.Length);
                     if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "LIST:STEP:DWEL:UNIT? " + j.ToString(), p) == 1)
                     {
-                        s = System.Text.Encoding.Default.GetString(p, 0, 255);
+                        s = System.Text.Encoding.Default.GetString(p, 0, p.Length);
                         s = s.Trim(new char[] { '\0' });
                         // The unit is stored in upper case because SaveListParamter sends the cell
                         // text back unchanged.
@@ -344,7 +344,7 @@ namespace IT7300
                     System.Array.Clear(p, 0, p.Length);
                     if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "LIST:STEP:SD:STAT? " + j.ToString(), p) == 1)
                     {
-                        s = System.Text.Encoding.Default.GetString(p, 0, 255);
+                        s = System.Text.Encoding.Default.GetString(p, 0, p.Length);
                         s = s.Trim(new char[] { '\0' });
                         // Only an exact "0" means disabled. Any other reply, including one with
                         // trailing whitespace, shows as ENABLE.
@@ -365,7 +365,7 @@ namespace IT7300
                     System.Array.Clear(p, 0, p.Length);
                     if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "LIST:STEP:SD:CONT? " + j.ToString(), p) == 1)
                     {
-                        s = System.Text.Encoding.Default.GetString(p, 0, 255);
+                        s = System.Text.Encoding.Default.GetString(p, 0, p.Length);
                         s = s.Trim(new char[] { '\0' });
                         // Only an exact "1" means YES. Anything else shows as NO, which is the
                         // inverse default of the state column above.
@@ -386,7 +386,7 @@ namespace IT7300
                     System.Array.Clear(p, 0, p.Length);
                     if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "LIST:STEP:SD:VOLT? " + j.ToString(), p) == 1)
                     {
-                        s = System.Text.Encoding.Default.GetString(p, 0, 255);
+                        s = System.Text.Encoding.Default.GetString(p, 0, p.Length);
                         s = s.Trim(new char[] { '\0' });
                         s = s.Replace(".", FsDecimalPoint);
                         dTemp = System.Convert.ToDouble(s);
@@ -410,7 +410,7 @@ namespace IT7300
                     System.Array.Clear(p, 0, p.Length);
                     if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "LIST:STEP:SD:SIT? " + j.ToString(), p) == 1)
                     {
-                        s = System.Text.Encoding.Default.GetString(p, 0, 255);
+                        s = System.Text.Encoding.Default.GetString(p, 0, p.Length);
                         s = s.Trim(new char[] { '\0' });
                         s = s.Replace(".", FsDecimalPoint);
                         grdList.Rows[iIndex].Cells[9].Value = s;
@@ -423,7 +423,7 @@ namespace IT7300
                     System.Array.Clear(p, 0, p.Length);
                     if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "LIST:STEP:SD:TIM? " + j.ToString(), p) == 1)
                     {
-                        s = System.Text.Encoding.Default.GetString(p, 0, 255);
+                        s = System.Text.Encoding.Default.GetString(p, 0, p.Length);
                         s = s.Trim(new char[] { '\0' });
                         s = s.Replace(".", FsDecimalPoint);
                         grdList.Rows[iIndex].Cells[10].Value = s;
@@ -579,7 +579,7 @@ namespace IT7300
                 System.Array.Clear(p, 0, p.Length);
                 if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "MEAS:VOLT?", p) == 1)
                 {
-                    s = System.Text.Encoding.Default.GetString(p, 0, 255);
+                    s = System.Text.Encoding.Default.GetString(p, 0, p.Length);
                     s = s.Trim(new char[] { '\0' });
                     s = s.Replace(".", FsDecimalPoint);
                     edtMaxPowerPointVolage.Value = System.Convert.ToDouble(s);
@@ -588,7 +588,7 @@ namespace IT7300
                 System.Array.Clear(p, 0, p.Length);
                 if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "MEAS:CURR?", p) == 1)
                 {
-                    s = System.Text.Encoding.Default.GetString(p, 0, 255);
+                    s = System.Text.Encoding.Default.GetString(p, 0, p.Length);
                     s = s.Trim(new char[] { '\0' });
                     s = s.Replace(".", FsDecimalPoint);
                     edtMaxPowerPointCurrent.Value = System.Convert.ToDouble(s);
@@ -597,7 +597,7 @@ namespace IT7300
                 System.Array.Clear(p, 0, p.Length);
                 if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "MEAS:FREQ?", p) == 1)
                 {
-                    s = System.Text.Encoding.Default.GetString(p, 0, 255);
+                    s = System.Text.Encoding.Default.GetString(p, 0, p.Length);
                     s = s.Trim(new char[] { '\0' });
                     s = s.Replace(".", FsDecimalPoint);
                     edtMaxPowerPointFrequency.Value = System.Convert.ToDouble(s);
@@ -606,7 +606,7 @@ namespace IT7300
                 System.Array.Clear(p, 0, p.Length);
                 if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "MEAS:POW?", p) == 1)
                 {
-                    s = System.Text.Encoding.Default.GetString(p, 0, 255);
+                    s = System.Text.Encoding.Default.GetString(p, 0, p.Length);
                     s = s.Trim(new char[] { '\0' });
                     s = s.Replace(".", FsDecimalPoint);
                     edtMaxPowerPointRealPower.Value = System.Convert.ToDouble(s);
@@ -615,7 +615,7 @@ namespace IT7300
                 System.Array.Clear(p, 0, p.Length);
                 if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "MEAS:POW:APP?", p) == 1)
                 {
-                    s = System.Text.Encoding.Default.GetString(p, 0, 255);
+                    s = System.Text.Encoding.Default.GetString(p, 0, p.Length);
                     s = s.Trim(new char[] { '\0' });
                     s = s.Replace(".", FsDecimalPoint);
                     edtMaxPowerPointApparentPower.Value = System.Convert.ToDouble(s);
@@ -624,7 +624,7 @@ namespace IT7300
                 System.Array.Clear(p, 0, p.Length);
                 if (IteVirtualLayerClass.IteDC_ReadCmd(FiHardwareAddr, "MEAS:POW:PFAC?", p) == 1)
                 {
-                    s = System.Text.Encoding.Default.GetString(p, 0, 255);
+                    s = System.Text.Encoding.Default.GetString(p, 0, p.Length);
                     s = s.Trim(new char[] { '\0' });
                     s = s.Replace(".", FsDecimalPoint);
                     edtMaxPowerPointPowerFactor.Value = System.Convert.ToDouble(s);
@@ -645,7 +645,7 @@ namespace IT7300
             {
                 throw new InvalidOperationException(sQuery);
             }
-            string s = System.Text.Encoding.Default.GetString(p, 0, 255);
+            string s = System.Text.Encoding.Default.GetString(p, 0, p.Length);
             s = s.Trim(new char[] { '\0' });
             return System.Convert.ToDouble(s.Replace(".", FsDecimalPoint));
         }
