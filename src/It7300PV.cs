@@ -280,13 +280,11 @@ namespace IT7300
                 for (int i = 0; i < lProgramData.iLoopCount; i++)
                 {
                     #region Update Program Loop Count
-                    UpdateCurrentRow vUpdateProgramRunCount;
                     // The worker always runs off the UI thread, so InvokeRequired is true there.
                     // If it were false, the display update would simply be skipped.
                     if (this.InvokeRequired)
                     {
-                        vUpdateProgramRunCount = new UpdateCurrentRow(updateProgramRunCountThread);
-                        this.Invoke(vUpdateProgramRunCount, new object[] { i + 1 });
+                        this.Invoke(new UpdateCurrentRow(updateProgramRunCountThread), new object[] { i + 1 });
                     }
                     #endregion Update Program Loop Count
 
@@ -327,17 +325,13 @@ namespace IT7300
                             break;
                         }
                         #region Form Display
-                        UpdateCurrentRow vUpdateCurrentRow;
                         if (this.InvokeRequired)
                         {
-                            vUpdateCurrentRow = new UpdateCurrentRow(updateProgramRowThread);
-                            this.Invoke(vUpdateCurrentRow, new object[] { iReadIndex });
+                            this.Invoke(new UpdateCurrentRow(updateProgramRowThread), new object[] { iReadIndex });
                         }
-                        UpdateSetValue vUpdateSetValue;
                         if (this.InvokeRequired)
                         {
-                            vUpdateSetValue = new UpdateSetValue(updateSetValueThread);
-                            this.Invoke(vUpdateSetValue, new object[] { lProgramListData.fVValue });
+                            this.Invoke(new UpdateSetValue(updateSetValueThread), new object[] { lProgramListData.fVValue });
                         }
                         #endregion Form Display
                         iReadIndex++;
@@ -356,11 +350,9 @@ namespace IT7300
 
                 // Invoked on the UI thread, where StopProgramRun resets the button, re-enables the
                 // controls and closes the output.
-                UpdateMeterValue vUpdateStopForm;
                 if (this.InvokeRequired)
                 {
-                    vUpdateStopForm = new UpdateMeterValue(updateProgramStopThread);
-                    this.Invoke(vUpdateStopForm);
+                    this.Invoke(new UpdateMeterValue(updateProgramStopThread));
                 }
             }
             catch (Exception ex)
