@@ -3,7 +3,7 @@ namespace IT7300
 	partial class IT7300Form
 	{
 		/// <summary>
-		/// Creates the controls that the form's jobs use; their captions come from the language table.
+		/// Creates the form's controls; their captions come from the language table.
 		/// </summary>
 		private void InitializeComponent()
 		{
